@@ -140,13 +140,13 @@ namespace DiagnostiqueSource
                         icon = 1;
                         break;
                     case StateServer.LAUNCHING:
-                        icon = 2;
+                        icon = 3;
                         break;
                     case StateServer.STOPPING:
                         icon = 4;
                         break;
                     case StateServer.SIMULATING:
-                        icon = 3;
+                        icon = 2;
                         break;
                     case StateServer.ERROR:
                         // ERROR shows the blank bitmap at index 5, so the row has no visible icon.
