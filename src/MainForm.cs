@@ -10,6 +10,7 @@ namespace DiagnostiqueSource
         #region Variables Locales
         protected Milavik.Collecteur.WrapperDC _Wrapper;
         protected string _AdresseMOP;
+        private Thread _ThreadErreur;
         #endregion Variables Locales
 
         #region Constructeur
@@ -144,12 +145,14 @@ namespace DiagnostiqueSource
 
             LBL_Erreur.Visible = commError;
 
-            // While the error lasts, each tick starts a new thread that calls GetDiagRoot off the
-            // UI thread, so a blocking call does not freeze the form.
-            if (commError)
+            // While the error lasts, a tick whose previous call has ended starts a background thread
+            // that calls GetDiagRoot off the UI thread, so a blocking call does not freeze the form
+            // nor keep the process alive once it closes.
+            if (commError && (_ThreadErreur == null || !_ThreadErreur.IsAlive))
             {
-                Thread t = new Thread(target);
-                t.Start();
+                _ThreadErreur = new Thread(target);
+                _ThreadErreur.IsBackground = true;
+                _ThreadErreur.Start();
             }
         }
 

@@ -112,9 +112,11 @@ namespace DiagnostiqueSource
                     string panelName = Enumerator.Current.Key;
                     string adresseIp = null;
                     string pingResult;
-                    // A console that no ping round has reached yet shows Not tested.
-                    if (!_DicoPing.TryGetValue(panelName, out pingResult))
-                        pingResult = Resources.IDS_NonTesté;
+                    // A console that no ping round has reached yet shows Not tested. The lock
+                    // keeps the read apart from the ping thread's writes.
+                    lock (_DicoPing)
+                        if (!_DicoPing.TryGetValue(panelName, out pingResult))
+                            pingResult = Resources.IDS_NonTesté;
                     string ihmpStatus = Resources.IDS_ErrFichier;
                     // Without a VariableDC the row keeps the file-error status and a null IP.
                     if (!string.IsNullOrEmpty(Enumerator.Current.Value))
@@ -241,7 +243,8 @@ namespace DiagnostiqueSource
         private void thread()
         {
             // Effacage du dictionnaire des pings
-            _DicoPing.Clear();
+            lock (_DicoPing)
+                _DicoPing.Clear();
 
             // Execution du ping pour la list des pupitres
             using (Dictionary<string, string>.Enumerator enumerator = _DicoPupVar.GetEnumerator())
@@ -254,7 +257,7 @@ namespace DiagnostiqueSource
                     string pingResult = Resources.IDS_adresseIpinvalide;
                     if (CheckIpAddr(adresseIp))
                     {
-                        Ping p = new Ping();
+                        using (Ping p = new Ping())
                         try
                         {
                             PingReply pingRes = p.Send(adresseIp);
@@ -264,7 +267,8 @@ namespace DiagnostiqueSource
                         }
                         catch { }
                     }
-                    _DicoPing.Add(enumerator.Current.Key, pingResult);
+                    lock (_DicoPing)
+                        _DicoPing.Add(enumerator.Current.Key, pingResult);
                 }
 
             // Reaffichage de la liste en thread principal

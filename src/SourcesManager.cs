@@ -129,9 +129,13 @@ namespace DiagnostiqueSource
             this.LTV_Sources.BeginUpdate();
             foreach (ListViewItem item in this.LTV_Sources.Items)
             {
+                // A row whose server the list no longer holds keeps its icon.
+                StateServer etat;
+                if (!dico.TryGetValue(item.Tag.ToString(), out etat))
+                    continue;
                 // Any state without a case below keeps index 1.
                 int icon = 1;   // Deconnected by default
-                switch (dico[item.Tag.ToString()])
+                switch (etat)
                 {
                     case StateServer.CONNECTED:
                         icon = 0;

@@ -78,6 +78,12 @@ namespace DiagnostiqueSource.Tests
                 Assert.Equal(1, disconnected.ImageIndex);
                 mop.Ctrl<Button>("BTN_Connecter").PerformClick();
                 Assert.Equal(0, disconnected.ImageIndex);
+
+                // A row whose provider the collector no longer lists keeps its icon.
+                ListViewItem retire = sources.Items.Add("Removed", 4);
+                retire.Tag = "S_OLD";
+                mop.Ctrl<SourcesManager>("CTRL_EtatSources").RefreshStatut();
+                Assert.Equal(4, retire.ImageIndex);
             }
         }
 
