@@ -150,13 +150,13 @@ namespace DiagnostiqueSource
             // nor keep the process alive once it closes.
             if (commError && (_ThreadErreur == null || !_ThreadErreur.IsAlive))
             {
-                _ThreadErreur = new Thread(target);
+                _ThreadErreur = new Thread(PollDiagRoot);
                 _ThreadErreur.IsBackground = true;
                 _ThreadErreur.Start();
             }
         }
 
-        private void target()
+        private void PollDiagRoot()
         {
             _Wrapper.GetDiagRoot();
         }

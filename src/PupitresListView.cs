@@ -236,11 +236,11 @@ namespace DiagnostiqueSource
             // overlap. Ping.Send blocks, which is why the round runs off the UI thread.
             this.TMR_Refresh.Stop();
 
-            Thread t = new Thread(new ThreadStart(thread));
+            Thread t = new Thread(new ThreadStart(PingPupitres));
             t.Start();
         }
 
-        private void thread()
+        private void PingPupitres()
         {
             // Effacage du dictionnaire des pings
             lock (_DicoPing)
