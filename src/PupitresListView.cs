@@ -159,7 +159,7 @@ namespace DiagnostiqueSource
                 // Obtention des noms des pupitres definis dans le fichier Collecteur.xml du MOP
                 foreach (XmlNode node in doc.SelectNodes("//Pupitres/Pupitre"))
                 {
-                    string panelName = string.Format("{0}", node.InnerText);
+                    string panelName = node.InnerText;
                     // For a console named P1 this reads the //VariableDC node of
                     // Specific_data\P1\IhmpPupitre.xml on the MOP share.
                     string variableDc = XmlDataTools.ReadNodeTextValue(string.Format(@"{0}\{1}\IhmpPupitre.xml", specificDataPath, panelName), "//VariableDC", null, XmlDataTools.ContexteIhmpWin);
@@ -213,7 +213,7 @@ namespace DiagnostiqueSource
             // Lecture de l'adresse IP dans la variable de diagnostic contenue dans le mutex.
             SortedList sl;
             // The wrapper returns a name-to-value list, and only the entry for nomVar is used.
-            _Wrapper.Variables_ReadValue((new string[] { nomVar }), out sl);
+            _Wrapper.Variables_ReadValue(new string[] { nomVar }, out sl);
             if (sl != null && sl.Count > 0)
             {
                 // A value that is not a string gives null, as does a null or empty result list.
@@ -300,7 +300,7 @@ namespace DiagnostiqueSource
             try
             {
                 // Only the success of parsing matters; the parsed value is discarded.
-                IPAddress ip = IPAddress.Parse(ipAddress);
+                IPAddress.Parse(ipAddress);
                 return true;
             }
             catch
