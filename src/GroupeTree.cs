@@ -98,12 +98,12 @@ namespace DiagnostiqueSource
         /// <summary>
         /// Enumeration des variables de diagnostic
         /// </summary>
-        private List<string> EnumDiagDCNomRec(TreeNodeCollection _col)
+        private List<string> EnumDiagDCNomRec(TreeNodeCollection col)
         {
             List<string> lstRes = new List<string>();
             // Recurses through every level, although InitTree builds only groups and their
             // variables. Group nodes carry no tag, so they add only their children's names.
-            foreach (TreeNode n in _col)
+            foreach (TreeNode n in col)
             {
                 DiagDC d = n.Tag as DiagDC;
                 if (d != null)
